@@ -9,25 +9,25 @@ internal unsafe partial class Module {
 
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern uint strlen(sbyte* str);
+public static partial uint strlen(sbyte* str);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void* memmove(void* destination, void* source, uint count);
+public static partial void* memmove(void* destination, void* source, uint count);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void delete(void* block);
+public static partial void delete(void* block);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void* @new(uint size);
+public static partial void* @new(uint size);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern int rand();
+public static partial int rand();
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 public static extern void __CxxUnregisterExceptionObject(void* exceptionObject, int result);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
+public static partial void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 public static extern int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
@@ -42,10 +42,10 @@ public static extern int __CxxDetectRethrow(void* exceptionPointers);
 public static extern int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buffer);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void ThrowStringLengthError(std._String_base* stringBase);
+public static partial void ThrowStringLengthError(std._String_base* stringBase);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void ThrowStringRangeError(std._String_base* stringBase);
+public static partial void ThrowStringRangeError(std._String_base* stringBase);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 public static extern void DestroyException(exception* self);
@@ -57,7 +57,7 @@ public static extern void DeleteObject(void* block);
 public static extern exception* ConstructException(exception* self, exception* other);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern exception* ConstructException(exception* self);
+public static partial exception* ConstructException(exception* self);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 public static extern void InvalidParameterNoInfo();
@@ -78,46 +78,46 @@ public static extern void DestroyLockit(std._Lockit* self);
 public static extern std._Lockit* ConstructLockit(std._Lockit* self, int lockType);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern CL_ClanApplication* ConstructClanApplication(CL_ClanApplication* self);
+public static partial CL_ClanApplication* ConstructClanApplication(CL_ClanApplication* self);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void DestroyClanApplication(CL_ClanApplication* self);
+public static partial void DestroyClanApplication(CL_ClanApplication* self);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void DestroySocket(CL_Socket* self);
+public static partial void DestroySocket(CL_Socket* self);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void WriteBool(CL_OutputSource* self, bool value);
+public static partial void WriteBool(CL_OutputSource* self, bool value);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void WriteChar(CL_OutputSource* self, sbyte value);
+public static partial void WriteChar(CL_OutputSource* self, sbyte value);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern CL_Socket* AcceptConnection(CL_Socket* self, CL_Socket* result);
+public static partial CL_Socket* AcceptConnection(CL_Socket* self, CL_Socket* result);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void Listen(CL_Socket* self, int backlog);
+public static partial void Listen(CL_Socket* self, int backlog);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern CL_IPAddress* ConstructIPAddress(CL_IPAddress* self, std.f* port);
+public static partial CL_IPAddress* ConstructIPAddress(CL_IPAddress* self, std.f* port);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void BindSocket(CL_Socket* self, CL_IPAddress* address);
+public static partial void BindSocket(CL_Socket* self, CL_IPAddress* address);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern CL_Socket* ConstructSocket(CL_Socket* self, int type, int protocol);
+public static partial CL_Socket* ConstructSocket(CL_Socket* self, int type, int protocol);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern CL_SetupNetwork* ConstructSetupNetwork(CL_SetupNetwork* self, bool registerResources);
+public static partial CL_SetupNetwork* ConstructSetupNetwork(CL_SetupNetwork* self, bool registerResources);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern CL_SetupCore* ConstructSetupCore(CL_SetupCore* self, bool registerResources);
+public static partial CL_SetupCore* ConstructSetupCore(CL_SetupCore* self, bool registerResources);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern void DestroyConsoleWindow(CL_ConsoleWindow* self);
+public static partial void DestroyConsoleWindow(CL_ConsoleWindow* self);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static extern CL_ConsoleWindow* ConstructConsoleWindow(CL_ConsoleWindow* self, std.f* title, int width, int height);
+public static partial CL_ConsoleWindow* ConstructConsoleWindow(CL_ConsoleWindow* self, std.f* title, int width, int height);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 public static extern void ClearStreamState(std.ios_base* self, int state, bool reraise);

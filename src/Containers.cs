@@ -1,0 +1,133 @@
+internal unsafe partial class Module {
+public static unsafe std.f* jb(std.f* self, std.f* _Right, uint _Roff, uint _Count) {
+uint size = StringSize(_Right);
+if (size < _Roff) {
+ThrowStringRangeError((std._String_base*)self);
+}
+if (size - _Roff < _Count) {
+_Count = size - _Roff;
+}
+return AssignChars(self, StringData(_Right) + _Roff, _Count);
+}
+public static unsafe std.f* jb(std.f* self, sbyte* _Ptr, uint _Count) {
+// Characters of self are moved within it, from their offset.
+if (StringContains(self, _Ptr)) {
+return jb(self, self, (uint)(_Ptr - StringData(self)), _Count);
+}
+return AssignChars(self, _Ptr, _Count);
+}
+public static unsafe std.f* AssignChars(std.f* self, sbyte* _Ptr, uint _Count) {
+if (StringMaxSize(self) < _Count) {
+ThrowStringLengthError((std._String_base*)self);
+}
+uint capacity = *(uint*)((byte*)self + 24);
+if (capacity < _Count) {
+// A new heap buffer, with room for the NUL; _Ptr does not lie in the old one.
+sbyte* data = AllocateChars((std.i*)self, (_Count | 15) + 1);
+if (16 <= capacity) {
+DeallocateChars((std.i*)self, (sbyte*)*(int*)((byte*)self + 4), capacity + 1);
+}
+*(int*)((byte*)self + 4) = (int)data;
+*(int*)((byte*)self + 24) = (int)(_Count | 15);
+}
+CharTraitsMove(StringData(self), _Ptr, _Count);
+*(int*)((byte*)self + 20) = (int)_Count;
+*(StringData(self) + _Count) = (sbyte)0;
+return self;
+}
+public static unsafe void kd(std.g* self) {
+exception e;
+ConstructException(&e);
+_CxxThrowException(&e, null);
+}
+public static unsafe void kk(std.h* self) {
+exception e;
+ConstructException(&e);
+_CxxThrowException(&e, null);
+}
+// Copies the bytes of [first, last) to dest, which may overlap them, and returns the end of the copy.
+public static unsafe byte* CopyRange(void* first, void* last, void* dest) {
+uint count = (uint)((byte*)last - (byte*)first);
+memmove(dest, first, count);
+return (byte*)dest + count;
+}
+public static unsafe Position* lt(Position* _First, Position* _Last, Position* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
+return (Position*)CopyRange(_First, _Last, _Dest);
+}
+public static unsafe Move* lx(Move* _First, Move* _Last, Move* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
+return (Move*)CopyRange(_First, _Last, _Dest);
+}
+public static unsafe Position* nk(Position* _First, Position* _Last, Position* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
+return (Position*)CopyRange(_First, _Last, _Dest);
+}
+public static unsafe Position* nm(Position* _First, Position* _Last, Position* _Dest, std.j* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+return (Position*)CopyRange(_First, _Last, _Dest);
+}
+public static unsafe Move* mb(Move* _First, Move* _Last, Move* _Dest, std.k* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+return (Move*)CopyRange(_First, _Last, _Dest);
+}
+public static unsafe void ni(Position* _First, uint _Count, Position* _Val, std.j* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+for (; _Count != 0; _Count--) {
+_First = (Position*)CopyRange(_Val, (byte*)_Val + 8, _First);
+}
+}
+public static unsafe void lv(Move* _First, uint _Count, Move* _Val, std.k* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+for (; _Count != 0; _Count--) {
+_First = (Move*)CopyRange(_Val, (byte*)_Val + 16, _First);
+}
+}
+public static unsafe void PushMove(std.h* self, Move* _Val) {
+uint size = MoveVectorSize(self);
+if (MoveVectorCapacity(self) <= size) {
+// Half as much room again, and at least one more.
+uint capacity = size + size / 2 + 1;
+Move* first = (Move*)*(int*)((byte*)self + 4);
+Move* storage = AllocateMoves((std.k*)self, capacity);
+Move* last = UninitializedCopyMoves(first, (Move*)*(int*)((byte*)self + 8), storage, (std.k*)self);
+if (first != null) {
+DeallocateMoves((std.k*)self, first, size);
+}
+*(int*)((byte*)self + 4) = (int)storage;
+*(int*)((byte*)self + 8) = (int)last;
+*(int*)((byte*)self + 12) = (int)storage + (int)capacity * 16;
+}
+UninitializedFillMoves((Move*)*(int*)((byte*)self + 8), 1, _Val, (std.k*)self);
+*(int*)((byte*)self + 8) += 16;
+}
+public static unsafe void nq(int implementation) {
+++*(int*)(implementation + 4);
+}
+public static unsafe std.bb._Node* pf(std.an* self) {
+std.bb._Node* node = AllocateNodes((std.bg*)self, 1);
+ConstructNodePointer((std.bm*)self, NextNode(node), &node);
+ConstructNodePointer((std.bm*)self, PrevNode(node), &node);
+return node;
+}
+public static unsafe void pu(std.an* self) {
+std.bb._Node* head = (std.bb._Node*)*(int*)((byte*)self + 4);
+std.bb._Node* node = (std.bb._Node*)*(int*)NextNode(head);
+ConstructNodePointer((std.bm*)self, NextNode(head), &head);
+ConstructNodePointer((std.bm*)self, PrevNode(head), &head);
+*(int*)((byte*)self + 8) = 0;
+while (node != head) {
+std.bb._Node* next = (std.bb._Node*)*(int*)NextNode(node);
+DeallocateNodes((std.bg*)self, node, 1);
+node = next;
+}
+}
+public static unsafe void qv(std.an* self, std.an.iterator _Where, std.an.const_iterator _First, std.an.const_iterator _Last, std.forward_iterator_tag tag) {
+std.bb._Node* next = (std.bb._Node*)*(int*)&_Where;
+for (; SlotIteratorNotEqual(&_First, &_Last); *(int*)&_First = *(int*)NextNode(IteratorNode(&_First))) {
+std.bb._Node* prev = (std.bb._Node*)*(int*)PrevNode(next);
+std.bb._Node* node = ConstructNode(AllocateNodes((std.bg*)self, 1), next, prev, SlotIteratorValue(&_First));
+*(int*)PrevNode(next) = (int)node;
+*(int*)NextNode(prev) = (int)node;
+*(int*)((byte*)self + 8) += 1;
+}
+}
+public static unsafe void qt(std.an* self, std.an.const_iterator _First, std.an.const_iterator _Last, std.input_iterator_tag tag) {
+std.an.iterator end;
+std.forward_iterator_tag forward;
+qv(self, *SlotListEnd(self, &end), _First, _Last, forward);
+}
+}
