@@ -91,11 +91,8 @@ Assert.Equal(6, rook.Count);
 Assert.All(rook, m => Assert.Equal(4, m.Item4));
 Assert.Contains((1, 4, 7, 4), rook);
 Assert.Equal(new[] { (0, 4, 0, 5), (0, 4, 1, 5) }, moves.FindAll(m => m.Item1 == 0).ToArray());
-// The knight on g3 holds e2 and f1, the pawn on c2 holds d1.
-moves = Moves(Setup(1, 0, 4, 6, 2, 6, -2, 1, 2, -1, 7, 7, -6));
-Assert.Equal(2, moves.Count);
-Assert.Contains((0, 4, 1, 3), moves);
-Assert.Contains((0, 4, 1, 5), moves);
+// The knight on g3 holds e2 and f1, the pawn on c2 holds d1, the king on c3 holds d2.
+Assert.Equal(new[] { (0, 4, 1, 5) }, Moves(Setup(1, 0, 4, 6, 2, 6, -2, 1, 2, -1, 2, 2, -6)).ToArray());
 }
 
 [Fact]
