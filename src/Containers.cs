@@ -1,5 +1,5 @@
 internal unsafe partial class Module {
-public static unsafe std.f* jb(std.f* self, std.f* _Right, uint _Roff, uint _Count) {
+public static unsafe std.f* AssignString(std.f* self, std.f* _Right, uint _Roff, uint _Count) {
 uint size = StringSize(_Right);
 if (size < _Roff) {
 ThrowStringRangeError((std._String_base*)self);
@@ -9,10 +9,10 @@ _Count = size - _Roff;
 }
 return AssignChars(self, StringData(_Right) + _Roff, _Count);
 }
-public static unsafe std.f* jb(std.f* self, sbyte* _Ptr, uint _Count) {
+public static unsafe std.f* AssignString(std.f* self, sbyte* _Ptr, uint _Count) {
 // Characters of self are moved within it, from their offset.
 if (StringContains(self, _Ptr)) {
-return jb(self, self, (uint)(_Ptr - StringData(self)), _Count);
+return AssignString(self, self, (uint)(_Ptr - StringData(self)), _Count);
 }
 return AssignChars(self, _Ptr, _Count);
 }
@@ -35,12 +35,12 @@ CharTraitsMove(StringData(self), _Ptr, _Count);
 *(StringData(self) + _Count) = (sbyte)0;
 return self;
 }
-public static unsafe void kd(std.g* self) {
+public static unsafe void ThrowPositionVectorLengthError(std.g* self) {
 exception e;
 ConstructException(&e);
 _CxxThrowException(&e, null);
 }
-public static unsafe void kk(std.h* self) {
+public static unsafe void ThrowMoveVectorLengthError(std.h* self) {
 exception e;
 ConstructException(&e);
 _CxxThrowException(&e, null);
@@ -51,27 +51,27 @@ uint count = (uint)((byte*)last - (byte*)first);
 memmove(dest, first, count);
 return (byte*)dest + count;
 }
-public static unsafe Position* lt(Position* _First, Position* _Last, Position* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
+public static unsafe Position* CopyPositions(Position* _First, Position* _Last, Position* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
 return (Position*)CopyRange(_First, _Last, _Dest);
 }
-public static unsafe Move* lx(Move* _First, Move* _Last, Move* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
+public static unsafe Move* CopyMoves(Move* _First, Move* _Last, Move* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
 return (Move*)CopyRange(_First, _Last, _Dest);
 }
-public static unsafe Position* nk(Position* _First, Position* _Last, Position* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
+public static unsafe Position* MovePositions(Position* _First, Position* _Last, Position* _Dest, std._Nonscalar_ptr_iterator_tag tag) {
 return (Position*)CopyRange(_First, _Last, _Dest);
 }
-public static unsafe Position* nm(Position* _First, Position* _Last, Position* _Dest, std.j* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+public static unsafe Position* UninitializedCopyPositions(Position* _First, Position* _Last, Position* _Dest, std.j* _Al, std._Nonscalar_ptr_iterator_tag tag) {
 return (Position*)CopyRange(_First, _Last, _Dest);
 }
-public static unsafe Move* mb(Move* _First, Move* _Last, Move* _Dest, std.k* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+public static unsafe Move* UninitializedCopyMoves(Move* _First, Move* _Last, Move* _Dest, std.k* _Al, std._Nonscalar_ptr_iterator_tag tag) {
 return (Move*)CopyRange(_First, _Last, _Dest);
 }
-public static unsafe void ni(Position* _First, uint _Count, Position* _Val, std.j* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+public static unsafe void UninitializedFillPositions(Position* _First, uint _Count, Position* _Val, std.j* _Al, std._Nonscalar_ptr_iterator_tag tag) {
 for (; _Count != 0; _Count--) {
 _First = (Position*)CopyRange(_Val, (byte*)_Val + 8, _First);
 }
 }
-public static unsafe void lv(Move* _First, uint _Count, Move* _Val, std.k* _Al, std._Nonscalar_ptr_iterator_tag tag) {
+public static unsafe void UninitializedFillMoves(Move* _First, uint _Count, Move* _Val, std.k* _Al, std._Nonscalar_ptr_iterator_tag tag) {
 for (; _Count != 0; _Count--) {
 _First = (Move*)CopyRange(_Val, (byte*)_Val + 16, _First);
 }
@@ -94,16 +94,16 @@ DeallocateMoves((std.k*)self, first, size);
 UninitializedFillMoves((Move*)*(int*)((byte*)self + 8), 1, _Val, (std.k*)self);
 *(int*)((byte*)self + 8) += 16;
 }
-public static unsafe void nq(int implementation) {
+public static unsafe void IncrementLocaleReferences(int implementation) {
 ++*(int*)(implementation + 4);
 }
-public static unsafe std.bb._Node* pf(std.an* self) {
+public static unsafe std.bb._Node* BuySlotListHead(std.an* self) {
 std.bb._Node* node = AllocateNodes((std.bg*)self, 1);
 ConstructNodePointer((std.bm*)self, NextNode(node), &node);
 ConstructNodePointer((std.bm*)self, PrevNode(node), &node);
 return node;
 }
-public static unsafe void pu(std.an* self) {
+public static unsafe void ClearSlotList(std.an* self) {
 std.bb._Node* head = (std.bb._Node*)*(int*)((byte*)self + 4);
 std.bb._Node* node = (std.bb._Node*)*(int*)NextNode(head);
 ConstructNodePointer((std.bm*)self, NextNode(head), &head);
@@ -115,7 +115,7 @@ DeallocateNodes((std.bg*)self, node, 1);
 node = next;
 }
 }
-public static unsafe void qv(std.an* self, std.an.iterator _Where, std.an.const_iterator _First, std.an.const_iterator _Last, std.forward_iterator_tag tag) {
+public static unsafe void InsertSlots(std.an* self, std.an.iterator _Where, std.an.const_iterator _First, std.an.const_iterator _Last, std.forward_iterator_tag tag) {
 std.bb._Node* next = (std.bb._Node*)*(int*)&_Where;
 for (; SlotIteratorNotEqual(&_First, &_Last); *(int*)&_First = *(int*)NextNode(IteratorNode(&_First))) {
 std.bb._Node* prev = (std.bb._Node*)*(int*)PrevNode(next);
@@ -125,9 +125,9 @@ std.bb._Node* node = ConstructNode(AllocateNodes((std.bg*)self, 1), next, prev, 
 *(int*)((byte*)self + 8) += 1;
 }
 }
-public static unsafe void qt(std.an* self, std.an.const_iterator _First, std.an.const_iterator _Last, std.input_iterator_tag tag) {
+public static unsafe void ConstructSlotsFrom(std.an* self, std.an.const_iterator _First, std.an.const_iterator _Last, std.input_iterator_tag tag) {
 std.an.iterator end;
 std.forward_iterator_tag forward;
-qv(self, *SlotListEnd(self, &end), _First, _Last, forward);
+InsertSlots(self, *SlotListEnd(self, &end), _First, _Last, forward);
 }
 }

@@ -227,7 +227,7 @@ return (((byte)((row >= 0 && row < 8 && col >= 0 && col < 8) ? 1 : 0) != 0) ? *(
 }
 public static unsafe void MakeMove(ChessBoard* board, Move* move) {
 // A move is 16 bytes, with the from-position at offset 0 and the to-position at offset 8.
-hj(board, (Position*)move, (Position*)((byte*)move + 8), true);
+MakeMove(board, (Position*)move, (Position*)((byte*)move + 8), true);
 }
 public static unsafe sbyte GetPiece(ChessBoard* board, int row, int col) {
 // Off the board this returns 0, which cannot be told apart from an empty square.
@@ -241,7 +241,7 @@ return (byte)((r >= 0 && r < 8 && c >= 0 && c < 8) ? 1 : 0) == 0 ? (sbyte)0 : *(
 }
 public static unsafe void GenerateMoves(ChessBoard* board, std.h* moves) {
 // Moves are generated only for the side stored at offset 84.
-ho(board, *(int*)((byte*)board + 84), moves);
+GenerateMoves(board, *(int*)((byte*)board + 84), moves);
 }
 public static unsafe bool IsInCheck(ChessBoard* board, int side) {
 // Side 1 reads the flag at byte 80, and every other value, not only -1, reads byte 81.
@@ -311,7 +311,7 @@ public static unsafe std.f* ConstructString(std.f* self, std.f* _Right) {
 *(int*)((byte*)self + 20) = 0;
 *((sbyte*)self + 4) = (sbyte)0;
 // The count uint.MaxValue asks for the whole of _Right from position 0.
-jb(self, _Right, 0u, uint.MaxValue);
+AssignString(self, _Right, 0u, uint.MaxValue);
 return self;
 }
 public static unsafe void TidyString(std.f* self) {
@@ -411,9 +411,9 @@ if (_Capacity == 0) {
 return false;
 }
 // Counts above 536870911 would overflow the 32-bit byte count once multiplied by 8 (536870911 * 8
-// = 4294967288), so kd is called before the multiplication.
+// = 4294967288), so ThrowPositionVectorLengthError is called before the multiplication.
 if (536870911 < _Capacity) {
-kd(self);
+ThrowPositionVectorLengthError(self);
 }
 int storage;
 uint byteCount = _Capacity * 8;
@@ -460,9 +460,9 @@ if (_Capacity == 0) {
 return false;
 }
 // Counts above 268435455 would overflow the 32-bit byte count once multiplied by 16 (268435455 *
-// 16 = 4294967280), so kk is called before the multiplication.
+// 16 = 4294967280), so ThrowMoveVectorLengthError is called before the multiplication.
 if (268435455 < _Capacity) {
-kk(self);
+ThrowMoveVectorLengthError(self);
 }
 int storage;
 uint byteCount = _Capacity * 16;
@@ -484,7 +484,7 @@ delete((void*)first);
 public static unsafe Move* FillMoves(std.h* self, Move* _Ptr, uint _Count, Move* _Val) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-lv(_Ptr, _Count, _Val, (std.k*)self, tag);
+UninitializedFillMoves(_Ptr, _Count, _Val, (std.k*)self, tag);
 // This returns the pointer just past the filled range. For example, 3 moves from p end at p + 48.
 return (Move*)((byte*)_Ptr + _Count * 16);
 }
@@ -566,7 +566,7 @@ public static unsafe std.f* ConstructString(std.f* self, sbyte* _Ptr) {
 *(int*)((byte*)self + 20) = 0;
 *((sbyte*)self + 4) = (sbyte)0;
 uint length = strlen(_Ptr);
-jb(self, _Ptr, length);
+AssignString(self, _Ptr, length);
 return self;
 }
 public static unsafe uint StringMaxSize(std.f* self) {
@@ -593,7 +593,7 @@ return *(int*)self - *(int*)_Right >> 4;
 }
 public static unsafe std.f* AssignString(std.f* self, sbyte* _Ptr) {
 uint length = strlen(_Ptr);
-return jb(self, _Ptr, length);
+return AssignString(self, _Ptr, length);
 }
 public static unsafe std.i* ConstructCharAllocator(std.i* self) {
 return self;
@@ -624,14 +624,14 @@ return false;
 public static unsafe Position* CopyPositions(Position* _First, Position* _Last, Position* _Dest) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return lt(_First, _Last, _Dest, tag);
+return CopyPositions(_First, _Last, _Dest, tag);
 }
 public static unsafe void DestroyPositions(Position* _First, Position* _Last, std.j* _Al) {
 }
 public static unsafe void UninitializedFillMoves(Move* _First, uint _Count, Move* _Val, std.k* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-lv(_First, _Count, _Val, _Al, tag);
+UninitializedFillMoves(_First, _Count, _Val, _Al, tag);
 }
 public static unsafe Position* AllocatePositions(uint _Count, Position* hint) {
 return (Position*)@new(_Count * 8);
@@ -641,12 +641,12 @@ public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.k* _Al) {
 public static unsafe Move* CopyMovesInto(std.h* self, Move* _First, Move* _Last, Move* _Ptr) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return mb(_First, _Last, _Ptr, (std.k*)self, tag);
+return UninitializedCopyMoves(_First, _Last, _Ptr, (std.k*)self, tag);
 }
 public static unsafe Move* CopyMoves(Move* _First, Move* _Last, Move* _Dest) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return lx(_First, _Last, _Dest, tag);
+return CopyMoves(_First, _Last, _Dest, tag);
 }
 public static unsafe Move* AllocateMoves(uint _Count, Move* hint) {
 return (Move*)@new(_Count * 16);
@@ -673,7 +673,7 @@ public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.k* _Al, st
 public static unsafe Move* UninitializedCopyMoves(Move* _First, Move* _Last, Move* _Dest, std.k* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return mb(_First, _Last, _Dest, _Al, tag);
+return UninitializedCopyMoves(_First, _Last, _Dest, _Al, tag);
 }
 public static unsafe void DestroyPosition(std.j* self, Position* _Ptr) {
 }
@@ -734,7 +734,7 @@ return result;
 public static unsafe Position* FillPositions(std.g* self, Position* _Ptr, uint _Count, Position* _Val) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-ni(_Ptr, _Count, _Val, (std.j*)self, tag);
+UninitializedFillPositions(_Ptr, _Count, _Val, (std.j*)self, tag);
 // This returns the pointer just past the filled range. For example, 3 positions from p end at p +
 // 24.
 return (Position*)((byte*)_Ptr + _Count * 8);
@@ -749,22 +749,22 @@ return *(int*)self - *(int*)_Right >> 3;
 public static unsafe void UninitializedFillPositions(Position* _First, uint _Count, Position* _Val, std.j* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-ni(_First, _Count, _Val, _Al, tag);
+UninitializedFillPositions(_First, _Count, _Val, _Al, tag);
 }
 public static unsafe Position* CopyPositionsInto(std.g* self, Position* _First, Position* _Last, Position* _Ptr) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return nm(_First, _Last, _Ptr, (std.j*)self, tag);
+return UninitializedCopyPositions(_First, _Last, _Ptr, (std.j*)self, tag);
 }
 public static unsafe Position* MovePositions(Position* _First, Position* _Last, Position* _Dest) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return nk(_First, _Last, _Dest, tag);
+return MovePositions(_First, _Last, _Dest, tag);
 }
 public static unsafe Position* UninitializedCopyPositions(Position* _First, Position* _Last, Position* _Dest, std.j* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return nm(_First, _Last, _Dest, _Al, tag);
+return UninitializedCopyPositions(_First, _Last, _Dest, _Al, tag);
 }
 public static unsafe void delete(void* block, void* where) {
 }
@@ -781,7 +781,7 @@ return self;
 public static unsafe std.locale* ConstructLocale(std.locale* self, std.locale* _Right) {
 int implementation = *(int*)_Right;
 *(int*)self = implementation;
-nq(implementation);
+IncrementLocaleReferences(implementation);
 return self;
 }
 public static unsafe CL_Point* ConstructPoint(CL_Point* self, CL_Point* p) {
@@ -838,14 +838,14 @@ public static unsafe void DestroyServerApplication(ServerApplication* self) {
 DestroyClanApplication((CL_ClanApplication*)self);
 }
 public static unsafe std.an* ConstructSlotList(std.an* self) {
-*(int*)((byte*)self + 4) = (int)pf(self);
+*(int*)((byte*)self + 4) = (int)BuySlotListHead(self);
 *(int*)((byte*)self + 8) = 0;
 return self;
 }
 public static unsafe void DestroySlotList(std.an* self) {
-// pu runs before the sentinel is deleted, because clearing the nodes walks the list from the
+// ClearSlotList runs before the sentinel is deleted, because clearing the nodes walks the list from the
 // sentinel.
-pu(self);
+ClearSlotList(self);
 delete((void*)*(int*)((byte*)self + 4));
 *(int*)((byte*)self + 4) = 0;
 }
@@ -874,7 +874,7 @@ public static unsafe std.an.const_iterator* SlotListEnd(std.an* self, std.an.con
 return result;
 }
 public static unsafe void TidySlotList(std.an* self) {
-pu(self);
+ClearSlotList(self);
 delete((void*)*(int*)((byte*)self + 4));
 *(int*)((byte*)self + 4) = 0;
 }
@@ -945,7 +945,7 @@ return 1073741823;
 }
 public static unsafe void ConstructSlotsFrom(std.an* self, std.an.const_iterator _First, std.an.const_iterator _Last) {
 std.input_iterator_tag tag;
-qt(self, _First, _Last, tag);
+ConstructSlotsFrom(self, _First, _Last, tag);
 }
 public static unsafe void DestroyNode(std.bb._Node* _Ptr) {
 }
@@ -970,6 +970,6 @@ return self;
 }
 public static unsafe void InsertSlots(std.an* self, std.an.iterator _Where, std.an.const_iterator _First, std.an.const_iterator _Last) {
 std.forward_iterator_tag tag;
-qv(self, _Where, _First, _Last, tag);
+InsertSlots(self, _Where, _First, _Last, tag);
 }
 }

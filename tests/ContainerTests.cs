@@ -18,12 +18,12 @@ Assert.Equal("sixteen or more characters", Text(&s));
 Assert.True(Module.StringCStr(&s) != (sbyte*)&s + 4);
 Assert.Equal(0, Module.StringCStr(&s)[26]);
 // From a part of itself: "or more".
-Module.jb(&s, Module.StringData(&s) + 8, 7);
+Module.AssignString(&s, Module.StringData(&s) + 8, 7);
 Assert.Equal("or more", Text(&s));
 Module.ConstructString(&t, &s);
 Assert.Equal("or more", Text(&t));
 std.f* pt = &t;
-Assert.Throws<ArgumentOutOfRangeException>(() => Module.jb(pt, pt, 8, 1));
+Assert.Throws<ArgumentOutOfRangeException>(() => Module.AssignString(pt, pt, 8, 1));
 Module.TidyString(&s);
 Module.TidyString(&t);
 }
