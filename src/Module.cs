@@ -99,7 +99,7 @@ public static partial CL_Socket* AcceptConnection(CL_Socket* self, CL_Socket* re
 public static partial void Listen(CL_Socket* self, int backlog);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static partial CL_IPAddress* ConstructIPAddress(CL_IPAddress* self, std.f* port);
+public static partial CL_IPAddress* ConstructIPAddress(CL_IPAddress* self, std.String* port);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 public static partial void BindSocket(CL_Socket* self, CL_IPAddress* address);
@@ -117,7 +117,7 @@ public static partial CL_SetupCore* ConstructSetupCore(CL_SetupCore* self, bool 
 public static partial void DestroyConsoleWindow(CL_ConsoleWindow* self);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
-public static partial CL_ConsoleWindow* ConstructConsoleWindow(CL_ConsoleWindow* self, std.f* title, int width, int height);
+public static partial CL_ConsoleWindow* ConstructConsoleWindow(CL_ConsoleWindow* self, std.String* title, int width, int height);
 [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 [SuppressUnmanagedCodeSecurity]
 public static extern void ClearStreamState(std.ios_base* self, int state, bool reraise);
@@ -172,7 +172,7 @@ return self;
 }
 public static unsafe sbyte* LogicErrorWhat(std.logic_error* self) {
 // The message string of a logic_error lies at offset 12.
-return StringCStr((std.f*)((byte*)self + 12));
+return StringCStr((std.String*)((byte*)self + 12));
 }
 public static unsafe bool IsCheckmate(ChessBoard* board) {
 // Checkmate and stalemate both need byte 82 to be zero, and they differ only in the check flag of
@@ -239,7 +239,7 @@ int c = *(int*)((byte*)pos + 4);
 r = *(int*)pos;
 return (byte)((r >= 0 && r < 8 && c >= 0 && c < 8) ? 1 : 0) == 0 ? (sbyte)0 : *((sbyte*)board + r * 8 + c);
 }
-public static unsafe void GenerateMoves(ChessBoard* board, std.h* moves) {
+public static unsafe void GenerateMoves(ChessBoard* board, std.MoveVector* moves) {
 // Moves are generated only for the side stored at offset 84.
 GenerateMoves(board, *(int*)((byte*)board + 84), moves);
 }
@@ -306,7 +306,7 @@ delete((void*)first);
 *(int*)((byte*)moves + 8) = 0;
 *(int*)((byte*)moves + 12) = 0;
 }
-public static unsafe std.f* ConstructString(std.f* self, std.f* _Right) {
+public static unsafe std.String* ConstructString(std.String* self, std.String* _Right) {
 *(int*)((byte*)self + 24) = 15;
 *(int*)((byte*)self + 20) = 0;
 *((sbyte*)self + 4) = (sbyte)0;
@@ -314,7 +314,7 @@ public static unsafe std.f* ConstructString(std.f* self, std.f* _Right) {
 AssignString(self, _Right, 0u, uint.MaxValue);
 return self;
 }
-public static unsafe void TidyString(std.f* self) {
+public static unsafe void TidyString(std.String* self) {
 // The buffer is on the heap only when the capacity is 16 or more. Below that the characters sit in
 // the inline area at offset 4, and deleting that pointer would free memory that was never
 // allocated.
@@ -325,13 +325,13 @@ delete((void*)*(int*)((byte*)self + 4));
 *(int*)((byte*)self + 20) = 0;
 *((sbyte*)self + 4) = (sbyte)0;
 }
-public static unsafe std.g* ConstructPositionVector(std.g* self) {
+public static unsafe std.PositionVector* ConstructPositionVector(std.PositionVector* self) {
 *(int*)((byte*)self + 4) = 0;
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
 return self;
 }
-public static unsafe void DestroyPositionVector(std.g* self) {
+public static unsafe void DestroyPositionVector(std.PositionVector* self) {
 // Freeing happens only for non-null storage. Zeroing afterwards keeps the vector empty and stops a
 // repeated call from freeing twice.
 uint first = *(uint*)((byte*)self + 4);
@@ -342,25 +342,25 @@ delete((void*)first);
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
 }
-public static unsafe std.g.iterator* PositionVectorBegin(std.g* self, std.g.iterator* result) {
+public static unsafe std.PositionVector.iterator* PositionVectorBegin(std.PositionVector* self, std.PositionVector.iterator* result) {
 *(int*)result = *(int*)((byte*)self + 4);
 return result;
 }
-public static unsafe std.g.iterator* PositionVectorEnd(std.g* self, std.g.iterator* result) {
+public static unsafe std.PositionVector.iterator* PositionVectorEnd(std.PositionVector* self, std.PositionVector.iterator* result) {
 *(int*)result = *(int*)((byte*)self + 8);
 return result;
 }
-public static unsafe uint PositionVectorSize(std.g* self) {
+public static unsafe uint PositionVectorSize(std.PositionVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 // Position records are 8 bytes, hence the shift by 3. A 24-byte span gives 3 positions, and a null
 // first pointer gives 0.
 return (uint)((first == 0) ? 0 : *(int*)((byte*)self + 8) - (int)first >> 3);
 }
-public static unsafe bool PositionVectorEmpty(std.g* self) {
+public static unsafe bool PositionVectorEmpty(std.PositionVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 return ((first == 0) ? 0 : *(int*)((byte*)self + 8) - (int)first >> 3) == 0;
 }
-public static unsafe void TidyPositionVector(std.g* self) {
+public static unsafe void TidyPositionVector(std.PositionVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 if (first != 0) {
 delete((void*)first);
@@ -369,13 +369,13 @@ delete((void*)first);
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
 }
-public static unsafe std.h* ConstructMoveVector(std.h* self) {
+public static unsafe std.MoveVector* ConstructMoveVector(std.MoveVector* self) {
 *(int*)((byte*)self + 4) = 0;
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
 return self;
 }
-public static unsafe void DestroyMoveVector(std.h* self) {
+public static unsafe void DestroyMoveVector(std.MoveVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 if (first != 0) {
 delete((void*)first);
@@ -384,26 +384,26 @@ delete((void*)first);
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
 }
-public static unsafe uint MoveVectorSize(std.h* self) {
+public static unsafe uint MoveVectorSize(std.MoveVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 // Move records are 16 bytes, hence the shift by 4. A 48-byte span gives 3 moves.
 return (uint)((first == 0) ? 0 : *(int*)((byte*)self + 8) - (int)first >> 4);
 }
-public static unsafe sbyte* StringCStr(std.f* self) {
+public static unsafe sbyte* StringCStr(std.String* self) {
 // Here the same rule as in TidyString decides between the heap pointer and the inline buffer.
 return (sbyte*)((16 <= *(uint*)((byte*)self + 24)) ? (byte*)*(int*)((byte*)self + 4) : (byte*)self + 4);
 }
-public static unsafe std.l* ConstructStringVal(std.l* self, std.i* _Al) {
+public static unsafe std.StringVal* ConstructStringVal(std.StringVal* self, std.CharAllocator* _Al) {
 return self;
 }
-public static unsafe std.i* ConstructCharAllocator(std.i* self, std.i* other) {
+public static unsafe std.CharAllocator* ConstructCharAllocator(std.CharAllocator* self, std.CharAllocator* other) {
 return self;
 }
 /// <summary>
 /// All three pointers are reset first, so a request for zero capacity leaves a valid empty vector
 /// and returns false without allocating.
 /// </summary>
-public static unsafe bool BuyPositionVector(std.g* self, uint _Capacity) {
+public static unsafe bool BuyPositionVector(std.PositionVector* self, uint _Capacity) {
 *(int*)((byte*)self + 4) = 0;
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
@@ -427,9 +427,9 @@ return true;
 /// Positions hold only ints, so there is nothing to destroy. Freeing the storage is left to the
 /// vector.
 /// </summary>
-public static unsafe void DestroyPositionRange(std.g* self, Position* _First, Position* _Last) {
+public static unsafe void DestroyPositionRange(std.PositionVector* self, Position* _First, Position* _Last) {
 }
-public static unsafe void ReleasePositionVector(std.g* self) {
+public static unsafe void ReleasePositionVector(std.PositionVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 if (first != 0) {
 delete((void*)first);
@@ -438,21 +438,21 @@ delete((void*)first);
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
 }
-public static unsafe std.m* ConstructPositionVectorVal(std.m* self, std.j* _Al) {
+public static unsafe std.PositionVectorVal* ConstructPositionVectorVal(std.PositionVectorVal* self, std.PositionAllocator* _Al) {
 return self;
 }
-public static unsafe std.j* ConstructPositionAllocator(std.j* self) {
+public static unsafe std.PositionAllocator* ConstructPositionAllocator(std.PositionAllocator* self) {
 return self;
 }
-public static unsafe uint MoveVectorCapacity(std.h* self) {
+public static unsafe uint MoveVectorCapacity(std.MoveVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 return (uint)((first == 0) ? 0 : *(int*)((byte*)self + 12) - (int)first >> 4);
 }
-public static unsafe std.h.iterator* MoveVectorEnd(std.h* self, std.h.iterator* result) {
+public static unsafe std.MoveVector.iterator* MoveVectorEnd(std.MoveVector* self, std.MoveVector.iterator* result) {
 *(int*)result = *(int*)((byte*)self + 8);
 return result;
 }
-public static unsafe bool BuyMoveVector(std.h* self, uint _Capacity) {
+public static unsafe bool BuyMoveVector(std.MoveVector* self, uint _Capacity) {
 *(int*)((byte*)self + 4) = 0;
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
@@ -472,7 +472,7 @@ storage = (int)@new(byteCount);
 *(int*)((byte*)self + 12) = (int)byteCount + storage;
 return true;
 }
-public static unsafe void TidyMoveVector(std.h* self) {
+public static unsafe void TidyMoveVector(std.MoveVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 if (first != 0) {
 delete((void*)first);
@@ -481,87 +481,87 @@ delete((void*)first);
 *(int*)((byte*)self + 8) = 0;
 *(int*)((byte*)self + 12) = 0;
 }
-public static unsafe Move* FillMoves(std.h* self, Move* _Ptr, uint _Count, Move* _Val) {
+public static unsafe Move* FillMoves(std.MoveVector* self, Move* _Ptr, uint _Count, Move* _Val) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-UninitializedFillMoves(_Ptr, _Count, _Val, (std.k*)self, tag);
+UninitializedFillMoves(_Ptr, _Count, _Val, (std.MoveAllocator*)self, tag);
 // This returns the pointer just past the filled range. For example, 3 moves from p end at p + 48.
 return (Move*)((byte*)_Ptr + _Count * 16);
 }
-public static unsafe std.u* ConstructMoveVectorVal(std.u* self, std.k* _Al) {
+public static unsafe std.MoveVectorVal* ConstructMoveVectorVal(std.MoveVectorVal* self, std.MoveAllocator* _Al) {
 return self;
 }
-public static unsafe std.k* ConstructMoveAllocator(std.k* self) {
+public static unsafe std.MoveAllocator* ConstructMoveAllocator(std.MoveAllocator* self) {
 return self;
 }
-public static unsafe std.g.iterator* ConstructPositionIterator(std.g.iterator* self, Position* _Ptr) {
+public static unsafe std.PositionVector.iterator* ConstructPositionIterator(std.PositionVector.iterator* self, Position* _Ptr) {
 *(int*)self = (int)_Ptr;
 return self;
 }
-public static unsafe Position* PositionIteratorValue(std.g.iterator* self) {
+public static unsafe Position* PositionIteratorValue(std.PositionVector.iterator* self) {
 return (Position*)*(int*)self;
 }
-public static unsafe bool PositionIteratorNotEqual(std.g.const_iterator* self, std.g.const_iterator* _Right) {
+public static unsafe bool PositionIteratorNotEqual(std.PositionVector.const_iterator* self, std.PositionVector.const_iterator* _Right) {
 return (int)((*(int*)self == *(int*)_Right) ? 0 : 1) != 0;
 }
-public static unsafe uint StringSize(std.f* self) {
+public static unsafe uint StringSize(std.String* self) {
 return *(uint*)((byte*)self + 20);
 }
-public static unsafe sbyte* StringData(std.f* self) {
+public static unsafe sbyte* StringData(std.String* self) {
 return (sbyte*)((16 <= *(uint*)((byte*)self + 24)) ? (byte*)*(int*)((byte*)self + 4) : (byte*)self + 4);
 }
-public static unsafe void DeallocateChars(std.i* self, sbyte* _Ptr, uint count) {
+public static unsafe void DeallocateChars(std.CharAllocator* self, sbyte* _Ptr, uint count) {
 delete((void*)_Ptr);
 }
-public static unsafe uint PositionVectorMaxSize(std.g* self) {
+public static unsafe uint PositionVectorMaxSize(std.PositionVector* self) {
 return 536870911;
 }
-public static unsafe std.j* ConstructPositionAllocator(std.j* self, std.j* other) {
+public static unsafe std.PositionAllocator* ConstructPositionAllocator(std.PositionAllocator* self, std.PositionAllocator* other) {
 return self;
 }
-public static unsafe void DeallocatePositions(std.j* self, Position* _Ptr, uint count) {
+public static unsafe void DeallocatePositions(std.PositionAllocator* self, Position* _Ptr, uint count) {
 delete(_Ptr);
 }
-public static unsafe Position* AllocatePositions(std.j* self, uint _Count) {
+public static unsafe Position* AllocatePositions(std.PositionAllocator* self, uint _Count) {
 return (Position*)@new(_Count * 8);
 }
-public static unsafe std.h.iterator* MoveVectorBegin(std.h* self, std.h.iterator* result) {
+public static unsafe std.MoveVector.iterator* MoveVectorBegin(std.MoveVector* self, std.MoveVector.iterator* result) {
 *(int*)result = *(int*)((byte*)self + 4);
 return result;
 }
-public static unsafe uint MoveVectorMaxSize(std.h* self) {
+public static unsafe uint MoveVectorMaxSize(std.MoveVector* self) {
 return 268435455;
 }
-public static unsafe void DestroyMoveRange(std.h* self, Move* _First, Move* _Last) {
+public static unsafe void DestroyMoveRange(std.MoveVector* self, Move* _First, Move* _Last) {
 }
-public static unsafe std.k* ConstructMoveAllocator(std.k* self, std.k* other) {
+public static unsafe std.MoveAllocator* ConstructMoveAllocator(std.MoveAllocator* self, std.MoveAllocator* other) {
 return self;
 }
-public static unsafe void DeallocateMoves(std.k* self, Move* _Ptr, uint count) {
+public static unsafe void DeallocateMoves(std.MoveAllocator* self, Move* _Ptr, uint count) {
 delete(_Ptr);
 }
-public static unsafe Move* AllocateMoves(std.k* self, uint _Count) {
+public static unsafe Move* AllocateMoves(std.MoveAllocator* self, uint _Count) {
 return (Move*)@new(_Count * 16);
 }
-public static unsafe std.g.iterator* AdvancePositionIterator(std.g.iterator* self, int _Off) {
+public static unsafe std.PositionVector.iterator* AdvancePositionIterator(std.PositionVector.iterator* self, int _Off) {
 *(int*)self += _Off * 8;
 return self;
 }
-public static unsafe std.g.const_iterator* ConstructPositionIterator(std.g.const_iterator* self, Position* _Ptr) {
+public static unsafe std.PositionVector.const_iterator* ConstructPositionIterator(std.PositionVector.const_iterator* self, Position* _Ptr) {
 *(int*)self = (int)_Ptr;
 return self;
 }
-public static unsafe Position* PositionIteratorValue(std.g.const_iterator* self) {
+public static unsafe Position* PositionIteratorValue(std.PositionVector.const_iterator* self) {
 return (Position*)*(int*)self;
 }
-public static unsafe bool PositionIteratorEqual(std.g.const_iterator* self, std.g.const_iterator* _Right) {
+public static unsafe bool PositionIteratorEqual(std.PositionVector.const_iterator* self, std.PositionVector.const_iterator* _Right) {
 return *(int*)self == *(int*)_Right;
 }
-public static unsafe std.h.iterator* ConstructMoveIterator(std.h.iterator* self, Move* _Ptr) {
+public static unsafe std.MoveVector.iterator* ConstructMoveIterator(std.MoveVector.iterator* self, Move* _Ptr) {
 *(int*)self = (int)_Ptr;
 return self;
 }
-public static unsafe std.f* ConstructString(std.f* self, sbyte* _Ptr) {
+public static unsafe std.String* ConstructString(std.String* self, sbyte* _Ptr) {
 *(int*)((byte*)self + 24) = 15;
 *(int*)((byte*)self + 20) = 0;
 *((sbyte*)self + 4) = (sbyte)0;
@@ -569,42 +569,42 @@ uint length = strlen(_Ptr);
 AssignString(self, _Ptr, length);
 return self;
 }
-public static unsafe uint StringMaxSize(std.f* self) {
+public static unsafe uint StringMaxSize(std.String* self) {
 return 4294967294;
 }
-public static unsafe uint PositionAllocatorMaxSize(std.j* self) {
+public static unsafe uint PositionAllocatorMaxSize(std.PositionAllocator* self) {
 return 536870911;
 }
-public static unsafe uint MoveAllocatorMaxSize(std.k* self) {
+public static unsafe uint MoveAllocatorMaxSize(std.MoveAllocator* self) {
 return 268435455;
 }
-public static unsafe std.h.iterator* AdvanceMoveIterator(std.h.iterator* self, int _Off) {
+public static unsafe std.MoveVector.iterator* AdvanceMoveIterator(std.MoveVector.iterator* self, int _Off) {
 *(int*)self += _Off * 16;
 return self;
 }
-public static unsafe std.h.const_iterator* ConstructMoveIterator(std.h.const_iterator* self, Move* _Ptr) {
+public static unsafe std.MoveVector.const_iterator* ConstructMoveIterator(std.MoveVector.const_iterator* self, Move* _Ptr) {
 *(int*)self = (int)_Ptr;
 return self;
 }
-public static unsafe int MoveIteratorDifference(std.h.const_iterator* self, std.h.const_iterator* _Right) {
+public static unsafe int MoveIteratorDifference(std.MoveVector.const_iterator* self, std.MoveVector.const_iterator* _Right) {
 // This is a count of elements, not bytes. Both iterators must point into the same vector, or the
 // result means nothing.
 return *(int*)self - *(int*)_Right >> 4;
 }
-public static unsafe std.f* AssignString(std.f* self, sbyte* _Ptr) {
+public static unsafe std.String* AssignString(std.String* self, sbyte* _Ptr) {
 uint length = strlen(_Ptr);
 return AssignString(self, _Ptr, length);
 }
-public static unsafe std.i* ConstructCharAllocator(std.i* self) {
+public static unsafe std.CharAllocator* ConstructCharAllocator(std.CharAllocator* self) {
 return self;
 }
-public static unsafe sbyte* AllocateChars(std.i* self, uint _Count) {
+public static unsafe sbyte* AllocateChars(std.CharAllocator* self, uint _Count) {
 return (sbyte*)@new(_Count);
 }
-public static unsafe uint CharAllocatorMaxSize(std.i* self) {
+public static unsafe uint CharAllocatorMaxSize(std.CharAllocator* self) {
 return uint.MaxValue;
 }
-public static unsafe bool StringContains(std.f* self, sbyte* _Ptr) {
+public static unsafe bool StringContains(std.String* self, sbyte* _Ptr) {
 byte* data;
 uint capacity = *(uint*)((byte*)self + 24);
 if (16 <= capacity) {
@@ -626,9 +626,9 @@ std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
 return CopyPositions(_First, _Last, _Dest, tag);
 }
-public static unsafe void DestroyPositions(Position* _First, Position* _Last, std.j* _Al) {
+public static unsafe void DestroyPositions(Position* _First, Position* _Last, std.PositionAllocator* _Al) {
 }
-public static unsafe void UninitializedFillMoves(Move* _First, uint _Count, Move* _Val, std.k* _Al) {
+public static unsafe void UninitializedFillMoves(Move* _First, uint _Count, Move* _Val, std.MoveAllocator* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
 UninitializedFillMoves(_First, _Count, _Val, _Al, tag);
@@ -636,12 +636,12 @@ UninitializedFillMoves(_First, _Count, _Val, _Al, tag);
 public static unsafe Position* AllocatePositions(uint _Count, Position* hint) {
 return (Position*)@new(_Count * 8);
 }
-public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.k* _Al) {
+public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.MoveAllocator* _Al) {
 }
-public static unsafe Move* CopyMovesInto(std.h* self, Move* _First, Move* _Last, Move* _Ptr) {
+public static unsafe Move* CopyMovesInto(std.MoveVector* self, Move* _First, Move* _Last, Move* _Ptr) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return UninitializedCopyMoves(_First, _Last, _Ptr, (std.k*)self, tag);
+return UninitializedCopyMoves(_First, _Last, _Ptr, (std.MoveAllocator*)self, tag);
 }
 public static unsafe Move* CopyMoves(Move* _First, Move* _Last, Move* _Dest) {
 std._Nonscalar_ptr_iterator_tag tag, category;
@@ -654,7 +654,7 @@ return (Move*)@new(_Count * 16);
 public static unsafe sbyte* AllocateChars(uint _Count, sbyte* hint) {
 return (sbyte*)@new(_Count);
 }
-public static unsafe std.g.iterator* IncrementPositionIterator(std.g.iterator* self) {
+public static unsafe std.PositionVector.iterator* IncrementPositionIterator(std.PositionVector.iterator* self) {
 *(int*)self += 8;
 return self;
 }
@@ -662,22 +662,22 @@ public static unsafe std._Nonscalar_ptr_iterator_tag PositionPointerCategory(Pos
 std._Nonscalar_ptr_iterator_tag category;
 return category;
 }
-public static unsafe void DestroyPositions(Position* _First, Position* _Last, std.j* _Al, std._Nonscalar_ptr_iterator_tag category) {
+public static unsafe void DestroyPositions(Position* _First, Position* _Last, std.PositionAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) {
 }
 public static unsafe std._Nonscalar_ptr_iterator_tag MovePointerCategory(Move** first, Move** last) {
 std._Nonscalar_ptr_iterator_tag category;
 return category;
 }
-public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.k* _Al, std._Nonscalar_ptr_iterator_tag category) {
+public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.MoveAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) {
 }
-public static unsafe Move* UninitializedCopyMoves(Move* _First, Move* _Last, Move* _Dest, std.k* _Al) {
+public static unsafe Move* UninitializedCopyMoves(Move* _First, Move* _Last, Move* _Dest, std.MoveAllocator* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
 return UninitializedCopyMoves(_First, _Last, _Dest, _Al, tag);
 }
-public static unsafe void DestroyPosition(std.j* self, Position* _Ptr) {
+public static unsafe void DestroyPosition(std.PositionAllocator* self, Position* _Ptr) {
 }
-public static unsafe void DestroyMove(std.k* self, Move* _Ptr) {
+public static unsafe void DestroyMove(std.MoveAllocator* self, Move* _Ptr) {
 }
 public static unsafe void DestroyPosition(Position* _Ptr) {
 }
@@ -722,46 +722,46 @@ return result;
 public static unsafe bool PositionsEqual(Position* self, Position* o) {
 return (byte)((*(int*)self == *(int*)o && *(int*)((byte*)self + 4) == *(int*)((byte*)o + 4)) ? 1 : 0) != 0;
 }
-public static unsafe uint PositionVectorCapacity(std.g* self) {
+public static unsafe uint PositionVectorCapacity(std.PositionVector* self) {
 uint first = *(uint*)((byte*)self + 4);
 // The capacity is measured to the end-of-storage pointer at offset 12, not to last.
 return (uint)((first == 0) ? 0 : *(int*)((byte*)self + 12) - (int)first >> 3);
 }
-public static unsafe std.g.const_iterator* PositionVectorBegin(std.g* self, std.g.const_iterator* result) {
+public static unsafe std.PositionVector.const_iterator* PositionVectorBegin(std.PositionVector* self, std.PositionVector.const_iterator* result) {
 *(int*)result = *(int*)((byte*)self + 4);
 return result;
 }
-public static unsafe Position* FillPositions(std.g* self, Position* _Ptr, uint _Count, Position* _Val) {
+public static unsafe Position* FillPositions(std.PositionVector* self, Position* _Ptr, uint _Count, Position* _Val) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-UninitializedFillPositions(_Ptr, _Count, _Val, (std.j*)self, tag);
+UninitializedFillPositions(_Ptr, _Count, _Val, (std.PositionAllocator*)self, tag);
 // This returns the pointer just past the filled range. For example, 3 positions from p end at p +
 // 24.
 return (Position*)((byte*)_Ptr + _Count * 8);
 }
-public static unsafe std.g.const_iterator* AdvancePositionIterator(std.g.const_iterator* self, int _Off) {
+public static unsafe std.PositionVector.const_iterator* AdvancePositionIterator(std.PositionVector.const_iterator* self, int _Off) {
 *(int*)self += _Off * 8;
 return self;
 }
-public static unsafe int PositionIteratorDifference(std.g.const_iterator* self, std.g.const_iterator* _Right) {
+public static unsafe int PositionIteratorDifference(std.PositionVector.const_iterator* self, std.PositionVector.const_iterator* _Right) {
 return *(int*)self - *(int*)_Right >> 3;
 }
-public static unsafe void UninitializedFillPositions(Position* _First, uint _Count, Position* _Val, std.j* _Al) {
+public static unsafe void UninitializedFillPositions(Position* _First, uint _Count, Position* _Val, std.PositionAllocator* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
 UninitializedFillPositions(_First, _Count, _Val, _Al, tag);
 }
-public static unsafe Position* CopyPositionsInto(std.g* self, Position* _First, Position* _Last, Position* _Ptr) {
+public static unsafe Position* CopyPositionsInto(std.PositionVector* self, Position* _First, Position* _Last, Position* _Ptr) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
-return UninitializedCopyPositions(_First, _Last, _Ptr, (std.j*)self, tag);
+return UninitializedCopyPositions(_First, _Last, _Ptr, (std.PositionAllocator*)self, tag);
 }
 public static unsafe Position* MovePositions(Position* _First, Position* _Last, Position* _Dest) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
 return MovePositions(_First, _Last, _Dest, tag);
 }
-public static unsafe Position* UninitializedCopyPositions(Position* _First, Position* _Last, Position* _Dest, std.j* _Al) {
+public static unsafe Position* UninitializedCopyPositions(Position* _First, Position* _Last, Position* _Dest, std.PositionAllocator* _Al) {
 std._Nonscalar_ptr_iterator_tag tag, category;
 tag = category;
 return UninitializedCopyPositions(_First, _Last, _Dest, _Al, tag);
@@ -837,138 +837,138 @@ return IsCheckmate(board) || *(int*)((byte*)board + 88) >= 50 || IsStalemate(boa
 public static unsafe void DestroyServerApplication(ServerApplication* self) {
 DestroyClanApplication((CL_ClanApplication*)self);
 }
-public static unsafe std.an* ConstructSlotList(std.an* self) {
+public static unsafe std.SlotList* ConstructSlotList(std.SlotList* self) {
 *(int*)((byte*)self + 4) = (int)BuySlotListHead(self);
 *(int*)((byte*)self + 8) = 0;
 return self;
 }
-public static unsafe void DestroySlotList(std.an* self) {
+public static unsafe void DestroySlotList(std.SlotList* self) {
 // ClearSlotList runs before the sentinel is deleted, because clearing the nodes walks the list from the
 // sentinel.
 ClearSlotList(self);
 delete((void*)*(int*)((byte*)self + 4));
 *(int*)((byte*)self + 4) = 0;
 }
-public static unsafe std.an.iterator* SlotListEnd(std.an* self, std.an.iterator* result) {
+public static unsafe std.SlotList.iterator* SlotListEnd(std.SlotList* self, std.SlotList.iterator* result) {
 *(int*)result = *(int*)((byte*)self + 4);
 return result;
 }
-public static unsafe CL_Slot_v0** SlotIteratorValue(std.an.iterator* self) {
+public static unsafe CL_Slot_v0** SlotIteratorValue(std.SlotList.iterator* self) {
 // A list node is 12 bytes, laid out as next at 0, prev at 4 and the slot pointer at 8.
 return (CL_Slot_v0**)(*(int*)self + 8);
 }
-public static unsafe bool SlotIteratorEqual(std.an.const_iterator* self, std.an.const_iterator* _Right) {
+public static unsafe bool SlotIteratorEqual(std.SlotList.const_iterator* self, std.SlotList.const_iterator* _Right) {
 return *(int*)self == *(int*)_Right;
 }
-public static unsafe bool SlotIteratorNotEqual(std.an.const_iterator* self, std.an.const_iterator* _Right) {
+public static unsafe bool SlotIteratorNotEqual(std.SlotList.const_iterator* self, std.SlotList.const_iterator* _Right) {
 return (int)((*(int*)self == *(int*)_Right) ? 0 : 1) != 0;
 }
-public static unsafe std.bb._Node** NextNode(std.bb._Node* _Pnode) {
-return (std.bb._Node**)_Pnode;
+public static unsafe std.SlotListNodes._Node** NextNode(std.SlotListNodes._Node* _Pnode) {
+return (std.SlotListNodes._Node**)_Pnode;
 }
-public static unsafe std.bb._Node** PrevNode(std.bb._Node* _Pnode) {
-return (std.bb._Node**)((byte*)_Pnode + 4);
+public static unsafe std.SlotListNodes._Node** PrevNode(std.SlotListNodes._Node* _Pnode) {
+return (std.SlotListNodes._Node**)((byte*)_Pnode + 4);
 }
-public static unsafe std.an.const_iterator* SlotListEnd(std.an* self, std.an.const_iterator* result) {
+public static unsafe std.SlotList.const_iterator* SlotListEnd(std.SlotList* self, std.SlotList.const_iterator* result) {
 *(int*)result = *(int*)((byte*)self + 4);
 return result;
 }
-public static unsafe void TidySlotList(std.an* self) {
+public static unsafe void TidySlotList(std.SlotList* self) {
 ClearSlotList(self);
 delete((void*)*(int*)((byte*)self + 4));
 *(int*)((byte*)self + 4) = 0;
 }
-public static unsafe std.bf* ConstructListStorage(std.bf* self, std.ba* _Al) {
+public static unsafe std.bf* ConstructListStorage(std.bf* self, std.SlotAllocator* _Al) {
 return self;
 }
-public static unsafe std.ba* ConstructSlotAllocator(std.ba* self) {
+public static unsafe std.SlotAllocator* ConstructSlotAllocator(std.SlotAllocator* self) {
 return self;
 }
-public static unsafe void DeallocateNodes(std.bg* self, std.bb._Node* _Ptr, uint count) {
+public static unsafe void DeallocateNodes(std.NodeAllocator* self, std.SlotListNodes._Node* _Ptr, uint count) {
 delete(_Ptr);
 }
-public static unsafe void DestroyNode(std.bg* self, std.bb._Node* _Ptr) {
+public static unsafe void DestroyNode(std.NodeAllocator* self, std.SlotListNodes._Node* _Ptr) {
 }
-public static unsafe std.an.iterator* ConstructSlotIterator(std.an.iterator* self, std.bb._Node* _Pnode) {
+public static unsafe std.SlotList.iterator* ConstructSlotIterator(std.SlotList.iterator* self, std.SlotListNodes._Node* _Pnode) {
 *(int*)self = (int)_Pnode;
 return self;
 }
-public static unsafe CL_Slot_v0** SlotIteratorValue(std.an.const_iterator* self) {
+public static unsafe CL_Slot_v0** SlotIteratorValue(std.SlotList.const_iterator* self) {
 return (CL_Slot_v0**)(*(int*)self + 8);
 }
-public static unsafe std.bb._Node* IteratorNode(std.an.const_iterator* self) {
-return (std.bb._Node*)*(int*)self;
+public static unsafe std.SlotListNodes._Node* IteratorNode(std.SlotList.const_iterator* self) {
+return (std.SlotListNodes._Node*)*(int*)self;
 }
-public static unsafe CL_Slot_v0** NodeValue(std.bb._Node* _Pnode) {
+public static unsafe CL_Slot_v0** NodeValue(std.SlotListNodes._Node* _Pnode) {
 return (CL_Slot_v0**)((byte*)_Pnode + 8);
 }
-public static unsafe std.bl* ConstructListStorage(std.bl* self, std.ba* _Al) {
+public static unsafe std.bl* ConstructListStorage(std.bl* self, std.SlotAllocator* _Al) {
 return self;
 }
-public static unsafe std.ba* ConstructSlotAllocator(std.ba* self, std.ba* other) {
+public static unsafe std.SlotAllocator* ConstructSlotAllocator(std.SlotAllocator* self, std.SlotAllocator* other) {
 return self;
 }
-public static unsafe std.bb._Node* AllocateNodes(std.bg* self, uint _Count) {
+public static unsafe std.SlotListNodes._Node* AllocateNodes(std.NodeAllocator* self, uint _Count) {
 // Each node is 12 bytes, matching the layout that NodeValue reads.
-return (std.bb._Node*)@new(_Count * 12);
+return (std.SlotListNodes._Node*)@new(_Count * 12);
 }
-public static unsafe void ConstructNodePointer(std.bm* self, std.bb._Node** _Ptr, std.bb._Node** _Val) {
+public static unsafe void ConstructNodePointer(std.NodePointerAllocator* self, std.SlotListNodes._Node** _Ptr, std.SlotListNodes._Node** _Val) {
 // A null destination is skipped, so no write goes to address zero.
 if (_Ptr != null) {
 *(int*)_Ptr = *(int*)_Val;
 }
 }
-public static unsafe void DestroyNodePointer(std.bm* self, std.bb._Node** _Ptr) {
+public static unsafe void DestroyNodePointer(std.NodePointerAllocator* self, std.SlotListNodes._Node** _Ptr) {
 }
-public static unsafe std.an.const_iterator* ConstructSlotIterator(std.an.const_iterator* self, std.bb._Node* _Pnode) {
+public static unsafe std.SlotList.const_iterator* ConstructSlotIterator(std.SlotList.const_iterator* self, std.SlotListNodes._Node* _Pnode) {
 *(int*)self = (int)_Pnode;
 return self;
 }
 public static unsafe std.bc* CopyAllocator(std.bc* self, std.bc* other) {
 return self;
 }
-public static unsafe uint SlotListMaxSize(std.an* self) {
+public static unsafe uint SlotListMaxSize(std.SlotList* self) {
 // 1073741823 is uint.MaxValue divided by 4, the size of one stored slot pointer.
 return 1073741823;
 }
-public static unsafe std.bb* ConstructListStorage(std.bb* self, std.ba* _Al) {
+public static unsafe std.SlotListNodes* ConstructListStorage(std.SlotListNodes* self, std.SlotAllocator* _Al) {
 return self;
 }
-public static unsafe std.bb._Node* ConstructNode(std.bb._Node* self, std.bb._Node* _Nextarg, std.bb._Node* _Prevarg, CL_Slot_v0** _Myvalarg) {
+public static unsafe std.SlotListNodes._Node* ConstructNode(std.SlotListNodes._Node* self, std.SlotListNodes._Node* _Nextarg, std.SlotListNodes._Node* _Prevarg, CL_Slot_v0** _Myvalarg) {
 *(int*)self = (int)_Nextarg;
 *(int*)((byte*)self + 4) = (int)_Prevarg;
 *(int*)((byte*)self + 8) = *(int*)_Myvalarg;
 return self;
 }
-public static unsafe uint SlotAllocatorMaxSize(std.ba* self) {
+public static unsafe uint SlotAllocatorMaxSize(std.SlotAllocator* self) {
 return 1073741823;
 }
-public static unsafe void ConstructSlotsFrom(std.an* self, std.an.const_iterator _First, std.an.const_iterator _Last) {
+public static unsafe void ConstructSlotsFrom(std.SlotList* self, std.SlotList.const_iterator _First, std.SlotList.const_iterator _Last) {
 std.input_iterator_tag tag;
 ConstructSlotsFrom(self, _First, _Last, tag);
 }
-public static unsafe void DestroyNode(std.bb._Node* _Ptr) {
+public static unsafe void DestroyNode(std.SlotListNodes._Node* _Ptr) {
 }
-public static unsafe std.bm* ConstructNodeAllocator(std.bm* self, std.ba* other) {
+public static unsafe std.NodePointerAllocator* ConstructNodeAllocator(std.NodePointerAllocator* self, std.SlotAllocator* other) {
 return self;
 }
-public static unsafe std.bb._Node* AllocateNodes(uint _Count, std.bb._Node* hint) {
-return (std.bb._Node*)@new(_Count * 12);
+public static unsafe std.SlotListNodes._Node* AllocateNodes(uint _Count, std.SlotListNodes._Node* hint) {
+return (std.SlotListNodes._Node*)@new(_Count * 12);
 }
-public static unsafe void ConstructNodePointer(std.bb._Node** _Ptr, std.bb._Node** _Val) {
+public static unsafe void ConstructNodePointer(std.SlotListNodes._Node** _Ptr, std.SlotListNodes._Node** _Val) {
 if (_Ptr != null) {
 *(int*)_Ptr = *(int*)_Val;
 }
 }
-public static unsafe void DestroyNodePointer(std.bb._Node** _Ptr) {
+public static unsafe void DestroyNodePointer(std.SlotListNodes._Node** _Ptr) {
 }
-public static unsafe std.bg* ConstructNodeAllocator(std.bg* self, std.ba* other) {
+public static unsafe std.NodeAllocator* ConstructNodeAllocator(std.NodeAllocator* self, std.SlotAllocator* other) {
 return self;
 }
-public static unsafe std.bidirectional_iterator_tag* SlotIteratorCategory(std.bidirectional_iterator_tag* self, std.an.const_iterator* iterator) {
+public static unsafe std.bidirectional_iterator_tag* SlotIteratorCategory(std.bidirectional_iterator_tag* self, std.SlotList.const_iterator* iterator) {
 return self;
 }
-public static unsafe void InsertSlots(std.an* self, std.an.iterator _Where, std.an.const_iterator _First, std.an.const_iterator _Last) {
+public static unsafe void InsertSlots(std.SlotList* self, std.SlotList.iterator _Where, std.SlotList.const_iterator _First, std.SlotList.const_iterator _Last) {
 std.forward_iterator_tag tag;
 InsertSlots(self, _Where, _First, _Last, tag);
 }

@@ -22,7 +22,7 @@ return 1;
 CL_SetupCore setupCore;
 CL_SetupNetwork setupNetwork;
 CL_ConsoleWindow console;
-std.f title, port;
+std.String title, port;
 CL_IPAddress address;
 CL_Socket listener, client;
 ConstructSetupCore(&setupCore, true);
@@ -49,7 +49,7 @@ return 1;
 ChessBoard* board = ConstructChessBoard((ChessBoard*)@new(92));
 CL_OutputSource* output = (CL_OutputSource*)((byte*)&client + 4);
 do {
-std.h moves;
+std.MoveVector moves;
 ConstructMoveVector(&moves);
 GenerateMoves(board, &moves);
 Move* move = (Move*)(*(int*)((byte*)&moves + 4) + rand() % (int)MoveVectorSize(&moves) * 16);

@@ -13,20 +13,20 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ServerApplication { }
 
 namespace std {
-[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct f { }
-[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct g {
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct String { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct PositionVector {
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct iterator { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct const_iterator { }
 }
-[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct h {
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct MoveVector {
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct iterator { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct const_iterator { }
 }
-[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct an {
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct SlotList {
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct iterator { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct const_iterator { }
 }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bb {
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct SlotListNodes {
 [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct _Node { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 40)] internal struct logic_error { }
@@ -41,16 +41,16 @@ namespace std {
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct forward_iterator_tag { }
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bidirectional_iterator_tag { }
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct d { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct i { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct j { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct k { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct l { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct m { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct u { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ba { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct CharAllocator { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct PositionAllocator { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct MoveAllocator { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct StringVal { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct PositionVectorVal { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct MoveVectorVal { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct SlotAllocator { }
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bc { }
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bf { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bg { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NodeAllocator { }
 [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bl { }
-[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct bm { }
+[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NodePointerAllocator { }
 }

@@ -42,13 +42,13 @@ return self;
 public static partial CL_SetupNetwork* ConstructSetupNetwork(CL_SetupNetwork* self, bool registerResources) {
 return self;
 }
-public static partial CL_ConsoleWindow* ConstructConsoleWindow(CL_ConsoleWindow* self, std.f* title, int width, int height) {
+public static partial CL_ConsoleWindow* ConstructConsoleWindow(CL_ConsoleWindow* self, std.String* title, int width, int height) {
 System.Console.Title = new string(StringCStr(title));
 return self;
 }
 public static partial void DestroyConsoleWindow(CL_ConsoleWindow* self) {
 }
-public static partial CL_IPAddress* ConstructIPAddress(CL_IPAddress* self, std.f* port) {
+public static partial CL_IPAddress* ConstructIPAddress(CL_IPAddress* self, std.String* port) {
 *(int*)self = int.Parse(new string(StringCStr(port)));
 return self;
 }

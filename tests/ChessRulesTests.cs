@@ -32,7 +32,7 @@ Module.MakeMove(board, &move);
 
 // The legal moves of the side to move, as (from row, from column, to row, to column).
 internal static List<(int, int, int, int)> Moves(ChessBoard* board) {
-std.h moves;
+std.MoveVector moves;
 Module.ConstructMoveVector(&moves);
 Module.GenerateMoves(board, &moves);
 var list = new List<(int, int, int, int)>();
