@@ -189,9 +189,9 @@ public static unsafe bool IsDraw(ChessBoard* board) {
 // is also a draw.
 return *(int*)((byte*)board + 88) >= 50 || IsStalemate(board);
 }
-public static unsafe bool IsOnBoard(ChessBoard* board, int rol, int col) {
+public static unsafe bool IsOnBoard(ChessBoard* board, int row, int col) {
 // The board argument is not read. Only the range 0 to 7 for both coordinates is checked.
-return (byte)((rol >= 0 && rol < 8 && col >= 0 && col < 8) ? 1 : 0) != 0;
+return (byte)((row >= 0 && row < 8 && col >= 0 && col < 8) ? 1 : 0) != 0;
 }
 public static unsafe bool IsOnBoard(ChessBoard* board, Position* pos) {
 int r;
@@ -254,7 +254,7 @@ public static unsafe check_checker* ConstructCheckChecker(check_checker* self, C
 return self;
 }
 public static unsafe void DestroyBishopMoves(BishopMoves* self) {
-BishopMoves* moves = (BishopMoves*)((byte*)self + 4);
+std.PositionVector* moves = (std.PositionVector*)((byte*)self + 4);
 // The vector sits at offset 4 inside the object, with first, last and end at +4, +8 and +12 of it.
 // Storage is freed only when first is non-null. All three are then zeroed, so a second destroy
 // finds null and frees nothing.
@@ -267,7 +267,7 @@ delete((void*)first);
 *(int*)((byte*)moves + 12) = 0;
 }
 public static unsafe void DestroyDirectionalMoves(DirectionalMoves* self) {
-DirectionalMoves* moves = (DirectionalMoves*)((byte*)self + 4);
+std.PositionVector* moves = (std.PositionVector*)((byte*)self + 4);
 uint first = *(uint*)((byte*)moves + 4);
 if (first != 0) {
 delete((void*)first);
@@ -277,7 +277,7 @@ delete((void*)first);
 *(int*)((byte*)moves + 12) = 0;
 }
 public static unsafe void DestroyRookMoves(RookMoves* self) {
-RookMoves* moves = (RookMoves*)((byte*)self + 4);
+std.PositionVector* moves = (std.PositionVector*)((byte*)self + 4);
 uint first = *(uint*)((byte*)moves + 4);
 if (first != 0) {
 delete((void*)first);
@@ -287,7 +287,7 @@ delete((void*)first);
 *(int*)((byte*)moves + 12) = 0;
 }
 public static unsafe void DestroyQueenMoves(QueenMoves* self) {
-QueenMoves* moves = (QueenMoves*)((byte*)self + 4);
+std.PositionVector* moves = (std.PositionVector*)((byte*)self + 4);
 uint first = *(uint*)((byte*)moves + 4);
 if (first != 0) {
 delete((void*)first);
@@ -297,7 +297,7 @@ delete((void*)first);
 *(int*)((byte*)moves + 12) = 0;
 }
 public static unsafe void DestroyKingMoves(KingMoves* self) {
-KingMoves* moves = (KingMoves*)((byte*)self + 4);
+std.PositionVector* moves = (std.PositionVector*)((byte*)self + 4);
 uint first = *(uint*)((byte*)moves + 4);
 if (first != 0) {
 delete((void*)first);
