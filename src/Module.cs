@@ -191,13 +191,13 @@ return *(int*)((byte*)board + 88) >= 50 || IsStalemate(board);
 }
 public static unsafe bool IsOnBoard(ChessBoard* board, int row, int col) {
 // The board argument is not read. Only the range 0 to 7 for both coordinates is checked.
-return (byte)((row >= 0 && row < 8 && col >= 0 && col < 8) ? 1 : 0) != 0;
+return row >= 0 && row < 8 && col >= 0 && col < 8;
 }
 public static unsafe bool IsOnBoard(ChessBoard* board, Position* pos) {
 int r;
 int c = *(int*)((byte*)pos + 4);
 r = *(int*)pos;
-return (byte)((r >= 0 && r < 8 && c >= 0 && c < 8) ? 1 : 0) != 0;
+return r >= 0 && r < 8 && c >= 0 && c < 8;
 }
 public static unsafe bool IsEmpty(ChessBoard* board, int row, int col) {
 // Squares are 64 signed bytes at offset 0 in row-major order, so row 2, column 3 is byte 19. The
@@ -220,10 +220,10 @@ int r;
 int c = *(int*)((byte*)pos + 4);
 r = *(int*)pos;
 // An off-board square yields 0, so it counts as having no piece.
-return (((byte)((r >= 0 && r < 8 && c >= 0 && c < 8) ? 1 : 0) != 0) ? *((sbyte*)board + r * 8 + c) : (sbyte)0) != 0;
+return ((r >= 0 && r < 8 && c >= 0 && c < 8) ? *((sbyte*)board + r * 8 + c) : 0) != 0;
 }
 public static unsafe bool HasPiece(ChessBoard* board, int row, int col) {
-return (((byte)((row >= 0 && row < 8 && col >= 0 && col < 8) ? 1 : 0) != 0) ? *((sbyte*)board + row * 8 + col) : (sbyte)0) != 0;
+return ((row >= 0 && row < 8 && col >= 0 && col < 8) ? *((sbyte*)board + row * 8 + col) : 0) != 0;
 }
 public static unsafe void MakeMove(ChessBoard* board, Move* move) {
 // A move is 16 bytes, with the from-position at offset 0 and the to-position at offset 8.
@@ -231,13 +231,13 @@ MakeMove(board, (Position*)move, (Position*)((byte*)move + 8), true);
 }
 public static unsafe sbyte GetPiece(ChessBoard* board, int row, int col) {
 // Off the board this returns 0, which cannot be told apart from an empty square.
-return (byte)((row >= 0 && row < 8 && col >= 0 && col < 8) ? 1 : 0) == 0 ? (sbyte)0 : *((sbyte*)board + row * 8 + col);
+return (row >= 0 && row < 8 && col >= 0 && col < 8) ? *((sbyte*)board + row * 8 + col) : (sbyte)0;
 }
 public static unsafe sbyte GetPiece(ChessBoard* board, Position* pos) {
 int r;
 int c = *(int*)((byte*)pos + 4);
 r = *(int*)pos;
-return (byte)((r >= 0 && r < 8 && c >= 0 && c < 8) ? 1 : 0) == 0 ? (sbyte)0 : *((sbyte*)board + r * 8 + c);
+return (r >= 0 && r < 8 && c >= 0 && c < 8) ? *((sbyte*)board + r * 8 + c) : (sbyte)0;
 }
 public static unsafe void GenerateMoves(ChessBoard* board, std.MoveVector* moves) {
 // Moves are generated only for the side stored at offset 84.
@@ -309,7 +309,7 @@ delete((void*)first);
 public static unsafe std.String* ConstructString(std.String* self, std.String* _Right) {
 *(int*)((byte*)self + 24) = 15;
 *(int*)((byte*)self + 20) = 0;
-*((sbyte*)self + 4) = (sbyte)0;
+*((sbyte*)self + 4) = 0;
 // The count uint.MaxValue asks for the whole of _Right from position 0.
 AssignString(self, _Right, 0u, uint.MaxValue);
 return self;
@@ -323,7 +323,7 @@ delete((void*)*(int*)((byte*)self + 4));
 }
 *(int*)((byte*)self + 24) = 15;
 *(int*)((byte*)self + 20) = 0;
-*((sbyte*)self + 4) = (sbyte)0;
+*((sbyte*)self + 4) = 0;
 }
 public static unsafe std.PositionVector* ConstructPositionVector(std.PositionVector* self) {
 *(int*)((byte*)self + 4) = 0;
@@ -415,9 +415,8 @@ return false;
 if (536870911 < _Capacity) {
 ThrowPositionVectorLengthError(self);
 }
-int storage;
 uint byteCount = _Capacity * 8;
-storage = (int)@new(byteCount);
+int storage = (int)@new(byteCount);
 *(int*)((byte*)self + 4) = storage;
 *(int*)((byte*)self + 8) = storage;
 *(int*)((byte*)self + 12) = (int)byteCount + storage;
@@ -464,9 +463,8 @@ return false;
 if (268435455 < _Capacity) {
 ThrowMoveVectorLengthError(self);
 }
-int storage;
 uint byteCount = _Capacity * 16;
-storage = (int)@new(byteCount);
+int storage = (int)@new(byteCount);
 *(int*)((byte*)self + 4) = storage;
 *(int*)((byte*)self + 8) = storage;
 *(int*)((byte*)self + 12) = (int)byteCount + storage;
@@ -482,8 +480,7 @@ delete((void*)first);
 *(int*)((byte*)self + 12) = 0;
 }
 public static unsafe Move* FillMoves(std.MoveVector* self, Move* _Ptr, uint _Count, Move* _Val) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 UninitializedFillMoves(_Ptr, _Count, _Val, (std.MoveAllocator*)self, tag);
 // This returns the pointer just past the filled range. For example, 3 moves from p end at p + 48.
 return (Move*)((byte*)_Ptr + _Count * 16);
@@ -502,7 +499,7 @@ public static unsafe Position* PositionIteratorValue(std.PositionVector.iterator
 return (Position*)*(int*)self;
 }
 public static unsafe bool PositionIteratorNotEqual(std.PositionVector.const_iterator* self, std.PositionVector.const_iterator* _Right) {
-return (int)((*(int*)self == *(int*)_Right) ? 0 : 1) != 0;
+return *(int*)self != *(int*)_Right;
 }
 public static unsafe uint StringSize(std.String* self) {
 return *(uint*)((byte*)self + 20);
@@ -564,9 +561,8 @@ return self;
 public static unsafe std.String* ConstructString(std.String* self, sbyte* _Ptr) {
 *(int*)((byte*)self + 24) = 15;
 *(int*)((byte*)self + 20) = 0;
-*((sbyte*)self + 4) = (sbyte)0;
-uint length = strlen(_Ptr);
-AssignString(self, _Ptr, length);
+*((sbyte*)self + 4) = 0;
+AssignString(self, _Ptr, strlen(_Ptr));
 return self;
 }
 public static unsafe uint StringMaxSize(std.String* self) {
@@ -592,8 +588,7 @@ public static unsafe int MoveIteratorDifference(std.MoveVector.const_iterator* s
 return *(int*)self - *(int*)_Right >> 4;
 }
 public static unsafe std.String* AssignString(std.String* self, sbyte* _Ptr) {
-uint length = strlen(_Ptr);
-return AssignString(self, _Ptr, length);
+return AssignString(self, _Ptr, strlen(_Ptr));
 }
 public static unsafe std.CharAllocator* ConstructCharAllocator(std.CharAllocator* self) {
 return self;
@@ -622,15 +617,13 @@ return true;
 return false;
 }
 public static unsafe Position* CopyPositions(Position* _First, Position* _Last, Position* _Dest) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 return CopyPositions(_First, _Last, _Dest, tag);
 }
 public static unsafe void DestroyPositions(Position* _First, Position* _Last, std.PositionAllocator* _Al) {
 }
 public static unsafe void UninitializedFillMoves(Move* _First, uint _Count, Move* _Val, std.MoveAllocator* _Al) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 UninitializedFillMoves(_First, _Count, _Val, _Al, tag);
 }
 public static unsafe Position* AllocatePositions(uint _Count, Position* hint) {
@@ -639,13 +632,11 @@ return (Position*)@new(_Count * 8);
 public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.MoveAllocator* _Al) {
 }
 public static unsafe Move* CopyMovesInto(std.MoveVector* self, Move* _First, Move* _Last, Move* _Ptr) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 return UninitializedCopyMoves(_First, _Last, _Ptr, (std.MoveAllocator*)self, tag);
 }
 public static unsafe Move* CopyMoves(Move* _First, Move* _Last, Move* _Dest) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 return CopyMoves(_First, _Last, _Dest, tag);
 }
 public static unsafe Move* AllocateMoves(uint _Count, Move* hint) {
@@ -671,8 +662,7 @@ return category;
 public static unsafe void DestroyMoves(Move* _First, Move* _Last, std.MoveAllocator* _Al, std._Nonscalar_ptr_iterator_tag category) {
 }
 public static unsafe Move* UninitializedCopyMoves(Move* _First, Move* _Last, Move* _Dest, std.MoveAllocator* _Al) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 return UninitializedCopyMoves(_First, _Last, _Dest, _Al, tag);
 }
 public static unsafe void DestroyPosition(std.PositionAllocator* self, Position* _Ptr) {
@@ -720,7 +710,7 @@ int col = *(int*)((byte*)o + 4) + *(int*)((byte*)self + 4);
 return result;
 }
 public static unsafe bool PositionsEqual(Position* self, Position* o) {
-return (byte)((*(int*)self == *(int*)o && *(int*)((byte*)self + 4) == *(int*)((byte*)o + 4)) ? 1 : 0) != 0;
+return *(int*)self == *(int*)o && *(int*)((byte*)self + 4) == *(int*)((byte*)o + 4);
 }
 public static unsafe uint PositionVectorCapacity(std.PositionVector* self) {
 uint first = *(uint*)((byte*)self + 4);
@@ -732,8 +722,7 @@ public static unsafe std.PositionVector.const_iterator* PositionVectorBegin(std.
 return result;
 }
 public static unsafe Position* FillPositions(std.PositionVector* self, Position* _Ptr, uint _Count, Position* _Val) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 UninitializedFillPositions(_Ptr, _Count, _Val, (std.PositionAllocator*)self, tag);
 // This returns the pointer just past the filled range. For example, 3 positions from p end at p +
 // 24.
@@ -747,23 +736,19 @@ public static unsafe int PositionIteratorDifference(std.PositionVector.const_ite
 return *(int*)self - *(int*)_Right >> 3;
 }
 public static unsafe void UninitializedFillPositions(Position* _First, uint _Count, Position* _Val, std.PositionAllocator* _Al) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 UninitializedFillPositions(_First, _Count, _Val, _Al, tag);
 }
 public static unsafe Position* CopyPositionsInto(std.PositionVector* self, Position* _First, Position* _Last, Position* _Ptr) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 return UninitializedCopyPositions(_First, _Last, _Ptr, (std.PositionAllocator*)self, tag);
 }
 public static unsafe Position* MovePositions(Position* _First, Position* _Last, Position* _Dest) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 return MovePositions(_First, _Last, _Dest, tag);
 }
 public static unsafe Position* UninitializedCopyPositions(Position* _First, Position* _Last, Position* _Dest, std.PositionAllocator* _Al) {
-std._Nonscalar_ptr_iterator_tag tag, category;
-tag = category;
+std._Nonscalar_ptr_iterator_tag tag;
 return UninitializedCopyPositions(_First, _Last, _Dest, _Al, tag);
 }
 public static unsafe void delete(void* block, void* where) {
@@ -861,7 +846,7 @@ public static unsafe bool SlotIteratorEqual(std.SlotList.const_iterator* self, s
 return *(int*)self == *(int*)_Right;
 }
 public static unsafe bool SlotIteratorNotEqual(std.SlotList.const_iterator* self, std.SlotList.const_iterator* _Right) {
-return (int)((*(int*)self == *(int*)_Right) ? 0 : 1) != 0;
+return *(int*)self != *(int*)_Right;
 }
 public static unsafe std.SlotListNodes._Node** NextNode(std.SlotListNodes._Node* _Pnode) {
 return (std.SlotListNodes._Node**)_Pnode;
